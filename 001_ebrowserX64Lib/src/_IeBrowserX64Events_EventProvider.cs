@@ -698,11 +698,44 @@ namespace ebrowserX64Lib
 		/// </summary>
 		public void Dispose()
 		{
-			// GetMethod returns null if no matching Finalize is found on this type, and the Invoke
-			// call that follows would then throw.
+			// Finalize is the finalizer below, which unadvises the sinks and releases the
+			// connection point.
 			MethodInfo finalizer = GetType().GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
 			finalizer.Invoke(this, null);
 			GC.SuppressFinalize(this);
+		}
+
+		/// <summary>
+		/// Under the same lock as the add and remove methods, unadvises every sink still in the
+		/// list and releases the connection point, so the viewer keeps no sink of this provider.
+		/// </summary>
+		~_IeBrowserX64Events_EventProvider()
+		{
+			lock(this)
+			{
+				try
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (_IeBrowserX64Events_SinkHelper helper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+						}
+						m_aEventSinkHelpers.Clear();
+						Marshal.ReleaseComObject(m_ConnectionPoint);
+					}
+				}
+				catch (Exception)
+				{
+					// A finalizer must not throw: a connection point that is already gone has
+					// nothing left to unadvise.
+				}
+				finally
+				{
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 		}
     }
 }

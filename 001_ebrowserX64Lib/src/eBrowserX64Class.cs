@@ -12,6 +12,405 @@ namespace ebrowserX64Lib
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("9E92BBB8-C50E-41F4-B27B-0B5423E3C1DA"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("ebrowserX64Lib._IeBrowserX64Events\0\0")]
     public class eBrowserX64Class : IeBrowserX64, eBrowserX64, _IeBrowserX64Events_Event
     {
+        // Properties
+        [DispId(1)]
+        public virtual extern int ptyStepSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(5)]
+        public virtual extern double ptySlopeSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(10)]
+        public virtual extern int ptyViewObjectDetails
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(11)]
+        public virtual extern int ptySingleStep
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(13)]
+        public virtual extern int ptyRotateCamera
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(16)]
+        public virtual extern int ptyFixedStep
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(21)]
+        public virtual extern string ptyModelFileName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        [DispId(25)]
+        public virtual extern string ptyStyleSheet
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        [DispId(27)]
+        public virtual extern int ptyCheckForModelUpdate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(28)]
+        public virtual extern int ptyAutoInit
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(31)]
+        public virtual extern string ptyStartupPosition
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        [DispId(34)]
+        public virtual extern bool ptyAutoRefresh
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(35)]
+        public virtual extern int ptyKeyboardEvents
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(40)]
+        public virtual extern int ptySetCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(41)]
+        public virtual extern int ptyPositionCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(46)]
+        public virtual extern int ptyModelCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(48)]
+        public virtual extern int ptySelectionColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(49)]
+        public virtual extern int ptyMaterialCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(58)]
+        public virtual extern int ptyPipelineCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(62)]
+        public virtual extern int ptyTransparencyDepth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(72)]
+        public virtual extern int ptyIncludeMarkupsInImages
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(75)]
+        public virtual extern object ptyIsModelDataLoaded
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Struct)] get;
+        }
+        [DispId(76)]
+        public virtual extern int ptyStartupPositionType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(77)]
+        public virtual extern string ptyLicenseServer
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        [DispId(78)]
+        public virtual extern string ptyVersionString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        [DispId(83)]
+        public virtual extern string ptyModelName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        [DispId(91)]
+        public virtual extern bool ptyShowMap
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(277)]
+        public virtual extern bool ptyShowMapLevels
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(94)]
+        public virtual extern bool ptyMarkupEditorMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(96)]
+        public virtual extern bool ptyReadOnlyMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(104)]
+        public virtual extern string ptyModelTimeStamp
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        [DispId(125)]
+        public virtual extern string ptyModelTitleName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        [DispId(176)]
+        public virtual extern string ptyGetDllLocation
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+        [DispId(184)]
+        public virtual extern bool ptyClipBoxEnabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(303)]
+        public virtual extern bool ptyClipBoxControlEnabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(410)]
+        public virtual extern bool ptyClipBoxWireframe
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(140)]
+        public virtual extern int ptyInsulationMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(136)]
+        public virtual extern bool ptyShowWelds
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(263)]
+        public virtual extern bool ptyShowNodes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(411)]
+        public virtual extern bool ptyShowCableRoutes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(261)]
+        public virtual extern bool ptyEnableObjectLabels
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(302)]
+        public virtual extern bool ptyShowScannerPois
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(365)]
+        public virtual extern bool ptyShowGridLines
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(135)]
+        public virtual extern bool ptyModelFlippedDown
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(373)]
+        public virtual extern bool ptyIsPerspectiveProjection
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(414)]
+        public virtual extern bool ptyHasPointClouds
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(415)]
+        public virtual extern bool ptyPointCloudDistanceSizeScaling
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(436)]
+        public virtual extern bool ptyPointCloudIdleAccumulation
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(442)]
+        public virtual extern bool ptyIsBubbleViewActive
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(443)]
+        public virtual extern bool ptyIsPanoramaImageActive
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(416)]
+        public virtual extern bool ptyPointCloudDiff
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(417)]
+        public virtual extern bool ptyCoordinateTracking
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            set;
+        }
+        [DispId(419)]
+        public virtual extern bool ptyHasActiveReferenceCoordinates
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(437)]
+        public virtual extern bool ptyHasSelectableGridZPlanes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+        [DispId(197)]
+        public virtual extern string ptyCurrentMapType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+        [DispId(393)]
+        public virtual extern bool ptyIsRTCoreEnabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(9)]
@@ -244,5 +643,21 @@ namespace ebrowserX64Lib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x20)]
         public virtual extern void mthLocateById([MarshalAs(UnmanagedType.BStr)] string id);
+
+        // Events
+        public virtual extern event _IeBrowserX64Events_evtRequestObjectEventHandler evtRequestObject;
+        public virtual extern event _IeBrowserX64Events_evtModelLoadedEventHandler evtModelLoaded;
+        public virtual extern event _IeBrowserX64Events_evtModelTitleNameChangedEventHandler evtModelTitleNameChanged;
+        public virtual extern event _IeBrowserX64Events_evtModelLoadingInterruptedEventHandler evtModelLoadingInterrupted;
+        public virtual extern event _IeBrowserX64Events_evtRequestStartProcessEventHandler evtRequestStartProcess;
+        public virtual extern event _IeBrowserX64Events_evtRequestOpenViewDetailsEventHandler evtRequestOpenViewDetails;
+        public virtual extern event _IeBrowserX64Events_evtRequestCloseViewDetailsEventHandler evtRequestCloseViewDetails;
+        public virtual extern event _IeBrowserX64Events_evtExamineModeExitedEventHandler evtExamineModeExited;
+        public virtual extern event _IeBrowserX64Events_evtExtractZipFileEventHandler evtExtractZipFile;
+        public virtual extern event _IeBrowserX64Events_evtCreateZipFileEventHandler evtCreateZipFile;
+        public virtual extern event _IeBrowserX64Events_evtAddToZipFileEventHandler evtAddToZipFile;
+        public virtual extern event _IeBrowserX64Events_evtReportModelLoadingProgressEventHandler evtReportModelLoadingProgress;
+        public virtual extern event _IeBrowserX64Events_evtUIstateChangedEventHandler evtUIstateChanged;
+        public virtual extern event _IeBrowserX64Events_evtUpdateViewCubeWidgetEventHandler evtUpdateViewCubeWidget;
     }
 }

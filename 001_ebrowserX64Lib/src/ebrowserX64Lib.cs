@@ -14,6 +14,464 @@ namespace ebrowserX64Lib
     [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IeBrowserX64
     {
+        /// <summary>
+        /// Properties, in the order the AxeBrowserX64 wrapper exposes them. Read-only and
+        /// write-only ones declare only the accessor that the control has.
+        /// </summary>
+        [DispId(1)]
+        int ptyStepSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(5)]
+        double ptySlopeSize
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(10)]
+        int ptyViewObjectDetails
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(11)]
+        int ptySingleStep
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(13)]
+        int ptyRotateCamera
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(16)]
+        int ptyFixedStep
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(21)]
+        string ptyModelFileName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(25)]
+        string ptyStyleSheet
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(27)]
+        int ptyCheckForModelUpdate
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(28)]
+        int ptyAutoInit
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(31)]
+        string ptyStartupPosition
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(34)]
+        bool ptyAutoRefresh
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(35)]
+        int ptyKeyboardEvents
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(40)]
+        int ptySetCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(41)]
+        int ptyPositionCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(46)]
+        int ptyModelCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(48)]
+        int ptySelectionColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(49)]
+        int ptyMaterialCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(58)]
+        int ptyPipelineCount
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(62)]
+        int ptyTransparencyDepth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(72)]
+        int ptyIncludeMarkupsInImages
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(75)]
+        object ptyIsModelDataLoaded
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.Struct)] get;
+        }
+
+        [DispId(76)]
+        int ptyStartupPositionType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(77)]
+        string ptyLicenseServer
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(78)]
+        string ptyVersionString
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(83)]
+        string ptyModelName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(91)]
+        bool ptyShowMap
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(277)]
+        bool ptyShowMapLevels
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(94)]
+        bool ptyMarkupEditorMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(96)]
+        bool ptyReadOnlyMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(104)]
+        string ptyModelTimeStamp
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(125)]
+        string ptyModelTitleName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(176)]
+        string ptyGetDllLocation
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+        }
+
+        [DispId(184)]
+        bool ptyClipBoxEnabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(303)]
+        bool ptyClipBoxControlEnabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(410)]
+        bool ptyClipBoxWireframe
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(140)]
+        int ptyInsulationMode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(136)]
+        bool ptyShowWelds
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(263)]
+        bool ptyShowNodes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(411)]
+        bool ptyShowCableRoutes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(261)]
+        bool ptyEnableObjectLabels
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(302)]
+        bool ptyShowScannerPois
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(365)]
+        bool ptyShowGridLines
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(135)]
+        bool ptyModelFlippedDown
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(373)]
+        bool ptyIsPerspectiveProjection
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(414)]
+        bool ptyHasPointClouds
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(415)]
+        bool ptyPointCloudDistanceSizeScaling
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(436)]
+        bool ptyPointCloudIdleAccumulation
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(442)]
+        bool ptyIsBubbleViewActive
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(443)]
+        bool ptyIsPanoramaImageActive
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(416)]
+        bool ptyPointCloudDiff
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(417)]
+        bool ptyCoordinateTracking
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            set;
+        }
+
+        [DispId(419)]
+        bool ptyHasActiveReferenceCoordinates
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(437)]
+        bool ptyHasSelectableGridZPlanes
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
+        [DispId(197)]
+        string ptyCurrentMapType
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)] set;
+        }
+
+        [DispId(393)]
+        bool ptyIsRTCoreEnabled
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            get;
+        }
+
         [DispId(9)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void mthInitializeAndDraw();
@@ -502,4 +960,51 @@ namespace ebrowserX64Lib
     public delegate void _IeBrowserX64Events_evtReportModelLoadingProgressEventHandler([In, MarshalAs(UnmanagedType.BStr)] string progressReport, [In] long hostHwnd);
     [ComVisible(false)]
     public delegate void _IeBrowserX64Events_evtRequestCloseViewDetailsEventHandler();
+
+    /// <summary>
+    /// Coclass interface of eBrowserX64Class: its default interface IeBrowserX64 together with the
+    /// events of _IeBrowserX64Events, so that "new eBrowserX64()" creates the COM class.
+    /// </summary>
+    [ComImport]
+    [Guid("FF27BC86-BD67-4430-8E64-F46B07688325")]
+    [CoClass(typeof(eBrowserX64Class))]
+    public interface eBrowserX64 : IeBrowserX64, _IeBrowserX64Events_Event
+    {
+    }
+
+    /// <summary>
+    /// Coclass interface of WebBrowseX64Class, with the GUID of its default interface
+    /// IeBWebBrowseX64.
+    /// </summary>
+    [ComImport]
+    [Guid("C430CF1C-A24B-481F-866E-73E89058DDD7")]
+    [CoClass(typeof(WebBrowseX64Class))]
+    public interface WebBrowseX64 : IeBWebBrowseX64
+    {
+    }
+
+    /// <summary>
+    /// Managed events of _IeBrowserX64Events. The runtime subscribes them through
+    /// _IeBrowserX64Events_EventProvider, which advises one sink per handler.
+    /// </summary>
+    [ComEventInterface(typeof(_IeBrowserX64Events), typeof(_IeBrowserX64Events_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IeBrowserX64Events_Event
+    {
+        event _IeBrowserX64Events_evtRequestObjectEventHandler evtRequestObject;
+        event _IeBrowserX64Events_evtModelLoadedEventHandler evtModelLoaded;
+        event _IeBrowserX64Events_evtModelTitleNameChangedEventHandler evtModelTitleNameChanged;
+        event _IeBrowserX64Events_evtModelLoadingInterruptedEventHandler evtModelLoadingInterrupted;
+        event _IeBrowserX64Events_evtRequestStartProcessEventHandler evtRequestStartProcess;
+        event _IeBrowserX64Events_evtRequestOpenViewDetailsEventHandler evtRequestOpenViewDetails;
+        event _IeBrowserX64Events_evtRequestCloseViewDetailsEventHandler evtRequestCloseViewDetails;
+        event _IeBrowserX64Events_evtExamineModeExitedEventHandler evtExamineModeExited;
+        event _IeBrowserX64Events_evtExtractZipFileEventHandler evtExtractZipFile;
+        event _IeBrowserX64Events_evtCreateZipFileEventHandler evtCreateZipFile;
+        event _IeBrowserX64Events_evtAddToZipFileEventHandler evtAddToZipFile;
+        event _IeBrowserX64Events_evtReportModelLoadingProgressEventHandler evtReportModelLoadingProgress;
+        event _IeBrowserX64Events_evtUIstateChangedEventHandler evtUIstateChanged;
+        event _IeBrowserX64Events_evtUpdateViewCubeWidgetEventHandler evtUpdateViewCubeWidget;
+    }
 }

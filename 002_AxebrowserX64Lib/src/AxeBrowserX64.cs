@@ -1313,7 +1313,7 @@ namespace AxebrowserX64Lib {
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("get_ptyCurrentHierarchy", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnItem = this.ocx.ptyCurrentHierarchy;
+            string returnItem = this.ocx.get_ptyCurrentHierarchy();
             return returnItem;
         }
         

@@ -359,10 +359,10 @@ namespace ProductServices.ClientInterface
         }
 
         /// <summary>
-        /// The name must match a property for XmlSerializer to use it; it checks the data of
-        /// ColLicenses.
+        /// XmlSerializer calls ShouldSerialize plus the property name, so this decides whether
+        /// ColLicenses is written: a Cols element with no licence data is left out.
         /// </summary>
-        public bool ShouldSerializeCols()
+        public bool ShouldSerializeColLicenses()
         {
             if ((ColLicenses == null) || (ColLicenses.ColLicenseData == null) || (ColLicenses.ColLicenseData.Count == 0))
             {

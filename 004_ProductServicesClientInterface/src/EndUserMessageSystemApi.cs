@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Interop;
 
 namespace ProductServices.ClientInterface
@@ -257,10 +258,33 @@ namespace ProductServices.ClientInterface
             return ReturnCode.NO_INTERNET_CONNECTION;
         }
 
+        /// <summary>
+        /// Fetches the message for this device, version and modules in the current UI language
+        /// and, on SUCCESS, shows it modally. Any other code is returned as EndUserMessage gave it.
+        /// </summary>
         public ReturnCode ShowEndUserMessage(nint ParentWnd, int VersionNumber, string DeviceId, string ActivationId, bool allowDeactivation, List<int> moduleFilter)
         {
             try
             {
+                var dataIn = new EndUserMessageRequest
+                {
+                    DeviceId = DeviceId,
+                    Version = VersionNumber,
+                    Modules = moduleFilter ?? new List<int>(),
+                    LanguageCode = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName
+                };
+
+                ReturnCode ret = EndUserMessage(dataIn, out EndUserMessageResponse dataOut);
+                if (ret != ReturnCode.SUCCESS)
+                {
+                    return ret;
+                }
+
+                EndUserMessageWindowWrapper window = new(ParentWnd)
+                {
+                    endUserMessageResponse = dataOut
+                };
+                window.ShowModal();
                 return ReturnCode.SUCCESS;
             }
             catch (Exception exp)

@@ -104,15 +104,15 @@ namespace ProductServices.ClientInterface
                         if (permanent.BaseData.ProductId == item.Item1)
                         {
                             bool isChecked = false;
-                            // A license is preselected when it is already active here or when a
+                            // A license can be toggled when it is already active here or when a
                             // copy is still free. For example, with 0 of 3 available and not
-                            // activated here, it starts unchecked.
+                            // activated here, its checkbox is disabled.
                             if (permanent.BaseData.IsActivatedToThisDevice || permanent.BaseData.CountAvailable > 0)
                                 isChecked = true;
-                            // The first argument is kept as the initial check state, but the
-                            // preselection passes isChecked separately. So a license that is
-                            // available but not yet activated starts checked and counts as a
-                            // change to activate even if the user touches nothing.
+                            // The checkbox starts checked only when the license is activated on
+                            // this device, and that is kept as the initial check state; isChecked
+                            // is passed as the enabled flag. So nothing counts as a change until
+                            // the user toggles a checkbox.
                             LicenseData data = new LicenseData(permanent.BaseData.IsActivatedToThisDevice, $"{ProductServices.ClientInterfaceEx.Resources.Permanent} ({permanent.BaseData.CountAvailable} {ProductServices.ClientInterfaceEx.Resources.AvailableOfTotal} {permanent.BaseData.CountTotal} {ProductServices.ClientInterfaceEx.Resources.Licenses})", isChecked, permanent.BaseData.LicenseContractDataId, permanent.BaseData.ProductId, permanent.BaseData.Span, permanent.BaseData.Version);
                             licensesData.Add(data);
                         }

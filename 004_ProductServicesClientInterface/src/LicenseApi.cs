@@ -911,7 +911,7 @@ namespace ProductServices.ClientInterface
 
         VerifyCreateRestSharpClient();
 
-        var request = new RestRequest("GetLicenseTargetTypes", Method.Get);
+        var request = new RestRequest("IsFixedLicenseActivated", Method.Get);
 
         request.AddHeader("cache-control", "no-cache");
         request.AddHeader("authorization", "Bearer " + TokenData.token);

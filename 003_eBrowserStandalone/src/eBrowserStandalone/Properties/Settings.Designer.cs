@@ -1,0 +1,96 @@
+namespace eBrowserStandalone.Properties
+{
+    /// <summary>
+    /// The window's last place and size, saved per user. Infinity in Top, Left, Height or Width
+    /// means that no value has been saved yet.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Infinity")]
+        public double Top
+        {
+            get
+            {
+                return ((double)(this["Top"]));
+            }
+            set
+            {
+                this["Top"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Infinity")]
+        public double Left
+        {
+            get
+            {
+                return ((double)(this["Left"]));
+            }
+            set
+            {
+                this["Left"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Infinity")]
+        public double Height
+        {
+            get
+            {
+                return ((double)(this["Height"]));
+            }
+            set
+            {
+                this["Height"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Infinity")]
+        public double Width
+        {
+            get
+            {
+                return ((double)(this["Width"]));
+            }
+            set
+            {
+                this["Width"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool Maximized
+        {
+            get
+            {
+                return ((bool)(this["Maximized"]));
+            }
+            set
+            {
+                this["Maximized"] = value;
+            }
+        }
+    }
+}
