@@ -65,8 +65,6 @@ namespace eBrowser.Widget
             ResizeMode = ResizeMode.NoResize;
             ShowInTaskbar = false;
             ShowActivated = false;
-            Width = position.width;
-            Height = position.height;
         }
 
         public void RefreshPosition()
