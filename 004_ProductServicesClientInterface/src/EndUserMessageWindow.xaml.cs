@@ -148,7 +148,7 @@ namespace ProductServices.ClientInterface
                     BmpBitmapEncoder enc = new BmpBitmapEncoder();
                     enc.Frames.Add(BitmapFrame.Create(bitmapImage));
                     enc.Save(outStream);
-                    return new Bitmap(new Bitmap(outStream));
+                    using (Bitmap bitmap = new Bitmap(outStream)) return new Bitmap(bitmap);
                 }
             }
             catch

@@ -85,6 +85,7 @@ namespace ProductServices.ClientInterface
                 var response = restClient.ExecuteAsync<AccessTokenResponse>(request);
 
                 response.Wait();
+                restClient.Dispose();
 
                 if (response.Result.StatusCode != HttpStatusCode.OK)
                 {

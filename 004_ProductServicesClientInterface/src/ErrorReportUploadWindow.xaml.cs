@@ -8,6 +8,7 @@ using Azure.Storage.Blobs;
 using Azure.Storage.Blobs.Specialized;
 using Azure.Storage.Blobs.Models;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace ProductServices.ClientInterface
 {
@@ -96,7 +97,7 @@ namespace ProductServices.ClientInterface
                     {
                         // Keeps the finished progress visible for a moment before the window
                         // closes.
-                        Thread.Sleep(1500);
+                        await Task.Delay(1500);
                         Result = true;
                         return;
                     }

@@ -40,7 +40,6 @@ namespace eBrowser.Tests
             Assert.True(FileCompressionHelper.ExtractZipFile(zip, target));
             Assert.Equal("model content", File.ReadAllText(Path.Combine(target, "model.txt")));
             Assert.Equal("<markup />", File.ReadAllText(Path.Combine(target, markupName)));
-            File.Delete(Path.Combine(Path.GetTempPath(), markupName));
         }
 
         [Fact]

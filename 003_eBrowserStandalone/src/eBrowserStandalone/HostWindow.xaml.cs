@@ -326,7 +326,7 @@ namespace eBrowserStandalone
                 {
                     if (!url.StartsWith('"') && !url.EndsWith("\"") && url.StartsWith("file://", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        Process process = new Process();
+                        using Process process = new Process();
                         string path = url;
                         try
                         {
@@ -349,15 +349,15 @@ namespace eBrowserStandalone
                 {
                     if (!url.StartsWith('"') && !url.EndsWith("\"") && url.StartsWith("http", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        Process process = new Process
+                        using Process process = new Process
                         {
-                            StartInfo = new ProcessStartInfo(HttpUtility.UrlDecode(url)) { UseShellExecute = true }
+                            StartInfo = new ProcessStartInfo(url.Replace("%20", " ")) { UseShellExecute = true }
                         };
                         return process.Start();
                     }
                 }
 
-                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true })?.Dispose();
                 return true;
             }
             catch (Exception)

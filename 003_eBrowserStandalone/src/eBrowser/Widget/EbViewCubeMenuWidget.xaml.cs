@@ -70,16 +70,15 @@ namespace eBrowser.Widget
 
         private void RefreshClipBoxMenu()
         {
-            // Only the first read tolerates a missing EBrowser; the reads below dereference it
-            // directly, so this must not run before EBrowser is set.
+            // Every read tolerates a missing EBrowser, so the menu opens before EBrowser is set.
             var enabled = EBrowser?.ptyClipBoxEnabled ?? false;
             EnableClipBoxMenuItem.IsChecked = enabled;
             ClipControlBoxMenuItem.IsEnabled = enabled;
-            ClipControlBoxMenuItem.IsChecked = EBrowser.ptyClipBoxControlEnabled;
+            ClipControlBoxMenuItem.IsChecked = EBrowser?.ptyClipBoxControlEnabled ?? false;
             // Wireframe depends on both the clip box and the render mode. This overrides the
             // RTCORE rule from HandleUIstateChanged each time the menu opens.
             ClipWireframeMenuItem.IsEnabled = enabled && !EBrowser.ptyIsRTCoreEnabled;
-            ClipWireframeMenuItem.IsChecked = EBrowser.ptyClipBoxWireframe;
+            ClipWireframeMenuItem.IsChecked = EBrowser?.ptyClipBoxWireframe ?? false;
         }
 
         private void OpenClipBoxContextMenu(object sender, RoutedEventArgs args)

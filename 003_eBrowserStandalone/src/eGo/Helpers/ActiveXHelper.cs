@@ -114,7 +114,7 @@ namespace eGo.Helpers
             if (procPointer == IntPtr.Zero)
             {
                 lastWinError = Marshal.GetLastWin32Error();
-                // The library loaded above is not freed on this path.
+                FreeLibrary(libraryHandle);
                 return -1;
             }
 

@@ -87,13 +87,14 @@ namespace eGo.Helpers
         {
             try
             {
-                // The bytes are staged under fileName in the temp folder, and any file already
-                // there is overwritten; the staged file is never deleted.
-                var tempPath = Path.Combine(Path.GetTempPath(), fileName);
+                // The bytes are staged under fileName in a new temp folder of their own, which is
+                // deleted once the entry is added.
+                var tempPath = Path.Combine(Directory.CreateTempSubdirectory().FullName, fileName);
 
                 if (File.Exists(tempPath)) File.Delete(tempPath);
                 File.WriteAllBytes(tempPath, bytes);
-                return AddToZipFile(ebxPath, tempPath);
+                try { return AddToZipFile(ebxPath, tempPath); }
+                finally { Directory.Delete(Path.GetDirectoryName(tempPath), true); }
 
 
             }

@@ -113,12 +113,14 @@ namespace eGo.Helpers
                 {
                     using (var localKey = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, view))
                     {
-                        RegistryKey key = localKey.OpenSubKey(_eGoRegistryPath);
-                        // GetValue is called twice here; a value deleted between the two calls
-                        // would throw, and the catch would then return the fallback folder.
-                        if (key != null && key.GetValue("LocalPath") != null)
+                        using (RegistryKey key = localKey.OpenSubKey(_eGoRegistryPath))
                         {
-                            return key.GetValue("LocalPath").ToString();
+                            // GetValue is called twice here; a value deleted between the two calls
+                            // would throw, and the catch would then return the fallback folder.
+                            if (key != null && key.GetValue("LocalPath") != null)
+                            {
+                                return key.GetValue("LocalPath").ToString();
+                            }
                         }
                     }
                 }
@@ -156,14 +158,16 @@ namespace eGo.Helpers
                 {
                     using (var localKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, view))
                     {
-                        RegistryKey key = localKey.OpenSubKey(patch, false);
-                        // Only the exact string "1" counts as an all-users install; "true" or a
-                        // DWORD of 2 read as per-user.
-                        if (key != null &&
-                            key.GetValue(AllUsersRegistryKey) != null &&
-                            key.GetValue(AllUsersRegistryKey).ToString() == "1")
+                        using (RegistryKey key = localKey.OpenSubKey(patch, false))
                         {
-                            return true;
+                            // Only the exact string "1" counts as an all-users install; "true" or a
+                            // DWORD of 2 read as per-user.
+                            if (key != null &&
+                                key.GetValue(AllUsersRegistryKey) != null &&
+                                key.GetValue(AllUsersRegistryKey).ToString() == "1")
+                            {
+                                return true;
+                            }
                         }
                     }
                 }
@@ -275,12 +279,12 @@ namespace eGo.Helpers
                 {
                     using (var localKey = RegistryKey.OpenBaseKey(hive, view))
                     {
-                        // Keys opened here are not disposed; only the base key is disposed by the
-                        // using block.
-                        RegistryKey key = localKey.OpenSubKey(subkey);
-                        if (key != null && key.GetValue(keyName) != null)
+                        using (RegistryKey key = localKey.OpenSubKey(subkey))
                         {
-                            return key.GetValue(keyName).ToString();
+                            if (key != null && key.GetValue(keyName) != null)
+                            {
+                                return key.GetValue(keyName).ToString();
+                            }
                         }
                     }
                 }
@@ -696,9 +700,11 @@ namespace eGo.Helpers
                 {
                     using (var localKey = RegistryKey.OpenBaseKey(hive, view))
                     {
-                        // Only the first view is checked, because the loop returns on its first
-                        // pass.
-                        return localKey.OpenSubKey(key, false) != null;
+                        // Each view is checked in turn; the key exists if either view holds it.
+                        using (var subKey = localKey.OpenSubKey(key, false))
+                        {
+                            if (subKey != null) return true;
+                        }
                     }
                 }
             }
@@ -725,11 +731,10 @@ namespace eGo.Helpers
                         // The subkey is created when it is missing, so this write works on a fresh
                         // machine, unlike WriteSetting.
                         if (mainKey == null) mainKey = localKey.CreateSubKey(subkey);
-                        // A null or empty value creates the key but stores nothing, and the method
-                        // still returns true.
-                        if (mainKey != null && !string.IsNullOrEmpty(value))
+                        // A null or empty value is stored as an empty string, which clears it.
+                        if (mainKey != null)
                         {
-                            mainKey.SetValue(key, value, RegistryValueKind.String);
+                            mainKey.SetValue(key, value ?? string.Empty, RegistryValueKind.String);
                             mainKey.Close();
                             // Only the first view that succeeds is written.
                             return true;
@@ -741,7 +746,7 @@ namespace eGo.Helpers
             {
                 return false;
             }
-            return true;
+            return false;
         }
 
         internal static List<string> GetSubKeyNames(RegistryHive hive, string subkeyPath)
@@ -755,10 +760,10 @@ namespace eGo.Helpers
                 {
                     using (var localKey = RegistryKey.OpenBaseKey(hive, view))
                     {
-                        // The key is opened writable, so a key the caller may read but not write
-                        // counts as absent in that view.
-                        RegistryKey mainKey = localKey.OpenSubKey(subkeyPath, true);
-                        if (mainKey != null) return mainKey.GetSubKeyNames().ToList();
+                        using (RegistryKey mainKey = localKey.OpenSubKey(subkeyPath, false))
+                        {
+                            if (mainKey != null) return mainKey.GetSubKeyNames().ToList();
+                        }
                     }
                 }
                 catch (Exception)
