@@ -7,7 +7,6 @@ using Azure;
 using Azure.Storage.Blobs;
 using Azure.Storage.Blobs.Specialized;
 using Azure.Storage.Blobs.Models;
-using System.Threading;
 using System.Threading.Tasks;
 
 namespace ProductServices.ClientInterface

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Web;
 using System.Windows;
 using System.Windows.Forms.Integration;
 using System.Windows.Interop;
