@@ -78,7 +78,7 @@ namespace ProductServices.ClientInterface
                             
                             // Progress is based on the position in the file. Example: after 4 MB
                             // of 10 MB it shows 40.
-                            double proc = ((double)fileStream.Position) / ((double)fileSize);
+                            double proc = (double)fileStream.Position / fileSize;
                             ProgressBar.Value = proc * 100;
                             // Everything after the decimal separator is removed, whether it is a
                             // dot or a comma, so only the whole percent is shown.
@@ -89,10 +89,10 @@ namespace ProductServices.ClientInterface
                     }
 
                     // Commit the block list - this is what actually makes the blob available
-                    var resopnse = await blobClient.CommitBlockListAsync(blockList);
+                    var response = await blobClient.CommitBlockListAsync(blockList);
 
                     // Check if the operation succeeded
-                    if (resopnse.Value.ETag != default(ETag))
+                    if (response.Value.ETag != default(ETag))
                     {
                         // Keeps the finished progress visible for a moment before the window
                         // closes.
